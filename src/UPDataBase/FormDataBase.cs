@@ -8,7 +8,7 @@ using System.Drawing;
 using System.Xml.XPath;
 using System.Text.RegularExpressions;
 using UPConfigData;
-using ParameterDescriptions;
+using static UPDataBase.ParameterDescriptions;
 using UpControlLib;
 using UPRes;
 
@@ -456,6 +456,16 @@ namespace UPDataBase
 
 		private void tsPbNumbers_CheckStateChanged(object sender, System.EventArgs e)
 		{
+			// Die Spalte bleibt (die erste Spalte zeigt immer den Text des Elements), nur ihre Breite wird gemerkt
+			if (tsPbNumbers.Checked)
+			{
+				cHNumber.Width = _chNumber.Width;
+			}
+			else
+			{
+				_chNumber = (ColumnHeader)cHNumber.Clone();
+				cHNumber.Width = 0;
+			}
 		}
 
 		private void ReloadNcData(TreeNode tn)

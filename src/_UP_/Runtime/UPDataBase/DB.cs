@@ -53,12 +53,12 @@ namespace UPDataBase
 		/// </summary>
 		static public string WinStubFile
 		{
-			get { return Application.StartupPath + @"\DataBase\uzstub.win"; }
+			get { return Path.Combine(DBPath, "uzstub.win"); }
 		}
         static public string FileComplexVariables
 		{
             get {
-                return Application.StartupPath + @"\DataBase\ComplexVars.xml"; 
+                return Path.Combine(DBPath, "ComplexVars.xml"); 
             }
 		}
 
@@ -130,7 +130,7 @@ namespace UPDataBase
 			{
 				if (_excludedVerifyResults == null)
 				{
-					string path = Application.StartupPath + @"\DataBase\mergeVRS.xml";
+					string path = Path.Combine(DBPath, "mergeVRS.xml");
 					_excludedVerifyResults = new List<int>();
 					if (File.Exists(path))
 					{

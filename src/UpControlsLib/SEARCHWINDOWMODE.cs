@@ -1,0 +1,13 @@
+namespace UPConfigData
+{
+	/// <summary>
+	/// Darstellungsart des Suchfensters.
+	/// </summary>
+	public enum SEARCHWINDOWMODE
+	{
+		/// <summary>
+		/// Flaches Suchfenster
+		/// </summary>
+		FLAT
+	}
+}
