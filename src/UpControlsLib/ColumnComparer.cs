@@ -52,7 +52,7 @@ namespace UpControlLib
 			string a = getText(x as ListViewItem);
 			string b = getText(y as ListViewItem);
 			int result;
-			if (Column < _types.Length && _types[Column] == ColumnType.NUMBER_STRING_TYPE && a.Length != b.Length)
+			if (_types[Column] == ColumnType.NUMBER_STRING_TYPE && a.Length != b.Length)
 			{
 				result = a.Length.CompareTo(b.Length);
 			}
