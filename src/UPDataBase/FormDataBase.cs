@@ -236,7 +236,7 @@ namespace UPDataBase
 					if (DB.PD.ParaInfoPS.ContainsKey(key.ToString()))
 					{
 						ti.Nodes.Add(tCat = new TreeNode(DB.PD.DOTypes[key]));
-						tCat.Tag = DB.PD.ParaInfoPS[key .ToString()];
+						tCat.Tag = DB.PD.ParaInfoPS[key.ToString()];
 					}
 				}
 		
@@ -508,10 +508,10 @@ namespace UPDataBase
 						}
 
 						string[] item = {
-							(string)pi.Number,
-							(prefix != null ? prefix+"_" : "") + (string)pi.Name + index,
-							(string)pi.DataType,
-							(string)pi.DisplayType
+							pi.Number,
+							(prefix != null ? prefix+"_" : "") + pi.Name + index,
+							pi.DataType,
+							pi.DisplayType
 						};
 						ListViewItem lvi = new ListViewItem(item);
 						lvi.Tag = pi;
@@ -533,10 +533,10 @@ namespace UPDataBase
 					if (pi != null)
 					{
 						string[] item = {
-							(string)((pi.ReadOnly ? "r" : "p")+pi.Number+(pi.Dimension>0?"[?]":"")),
-							(string)pi.Name,
-							(string)pi.DataType,
-							(string)pi.DisplayType
+							(pi.ReadOnly ? "r" : "p")+pi.Number+(pi.Dimension>0?"[?]":""),
+							pi.Name,
+							pi.DataType,
+							pi.DisplayType
 						};
 						ListViewItem lvi = new ListViewItem(item);
 						lvi.Tag = pi;
@@ -554,10 +554,10 @@ namespace UPDataBase
 				if (kvp.Value != null)
 				{
 					string[] item = {
-						(string)kvp.Value.Number,
-						(string)(kvp.Key + (kvp.Value.Dimension>0?"[?]":"")),
-						(string)kvp.Value.DataType,
-						(string)kvp.Value.DisplayType
+						kvp.Value.Number,
+						kvp.Key + (kvp.Value.Dimension>0?"[?]":""),
+						kvp.Value.DataType,
+						kvp.Value.DisplayType
 					};
 					ListViewItem lvi = new ListViewItem(item);
 					lvi.Tag = kvp.Value;
