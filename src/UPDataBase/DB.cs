@@ -26,7 +26,7 @@ namespace UPDataBase
 		{
 			get 
 			{
-				string path = Path.Combine(Application.StartupPath, "DataBase");
+				string path = DBPath;
 				if( string.Compare(DB.LangCode, "de", true) != 0 )
 					path = Path.Combine(path, DB.LangCode);
 				return path; 
