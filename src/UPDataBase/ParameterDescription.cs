@@ -97,7 +97,7 @@ namespace UPDataBase
 		/// Gibt die Parameterinfo zurück.
 		/// Eine Parameterliste, die mit $ beginnt, wird als NC-Programm interpretiert, z.B. $MC
 		/// Benötigt wird ein Key um die gewünschte List festzulegen.
-		/// Dieser Key ist für Nullwellenparameter $MN und für BD-Parameter $MM
+		/// Dieser Key ist für allgemeine Maschinendaten $MN und für BD-Parameter $MM
 		/// </summary>
 		/// <param name="list_key"></param>
 		/// <param name="par_key"></param>
