@@ -208,8 +208,7 @@ namespace UPDataBase
 		{
 			if (!listlist.ContainsKey(key))
 			{
-				SortedList<string, ParameterInfo> pslist = new SortedList<string, ParameterInfo>();
-				listlist.Add(key, pslist);
+				listlist.Add(key, new SortedList<string, ParameterInfo>());
 			}
 			loadXml(file, key, listlist[key]);
 		}
@@ -331,7 +330,7 @@ namespace UPDataBase
 			}
 		}
 
-        private void loadSinamicsFilter(List<string> al, string filepath)
+        private void loadSinamicsFilter(List<string> list, string filepath)
         {
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
@@ -344,7 +343,7 @@ namespace UPDataBase
                     {
                         if (Regex.IsMatch(parameter.InnerText, @"^[0-9]+$"))
                         {
-                            al.Add(parameter.InnerText);
+                            list.Add(parameter.InnerText);
                         }
                     }
                 }
