@@ -262,20 +262,20 @@ namespace UPDataBase
 		{
 			ColumnType[] ct = new UpControlLib.ColumnType[4] { ColumnType.NUMBER_STRING_TYPE, ColumnType.STRING_TYPE, ColumnType.STRING_TYPE, ColumnType.STRING_TYPE };
 
-			TreeNode tiParent = getRootNode(tn);
+			TreeNode tiRoot = getRootNode(tn);
 
 			listView.Items.Clear();
 			listView.BeginUpdate();
 			listView.Sorting = SortOrder.None;
-			if (tiParent.Text == "NC")
+			if (tiRoot.Text == "NC")
 			{
 				ReloadNcData(tn);
 			}
-			else if (tiParent.Text == "PS")
+			else if (tiRoot.Text == "PS")
 			{
 				ReloadPsData(tn);
 			}
-			else if (tiParent.Text == "BD")
+			else if (tiRoot.Text == "BD")
 			{
 				ReloadBdData(tn);
 			}
